@@ -1,0 +1,36 @@
+namespace ImwebsSubarea.Input.BLL.Enumerators
+{
+    public enum BMPTypeEnum
+    {
+        PointSource = 1,
+        FlowDiversion = 2,
+        Reservoir = 3,
+        RiparianBuffer = 5,
+        GrassedWaterway = 6,
+        VegetativeFilterStrip = 7,
+        IsolatedWetland = 9,
+        CropManagement = 12,
+        TillageManagement = 14,
+        FertilizerManagement = 15,
+        IrrigationManagement = 16,
+        GrazingManagement = 18,
+        TileDrain = 19,
+        BMP_TYPE_MI48H = 21,
+        BMP_TYPE_MSETBACK = 22,
+        BMP_TYPE_NO_ONSNOW = 23,
+        BMP_TYPE_NO_FALL = 24,
+        BMP_TYPE_NITROGEN_LIMIT = 25,
+        BMP_TYPE_PHOSPHORUS_LIMIT = 26,
+        ManureStorage = 27,
+        CatchBasin = 28,
+        Feedlot = 29,
+        MarginalCropManagement = 30,
+        MarginalFertilizerManagement = 31,
+        MarginalTillageManagement = 32,
+        PastureCropManagement = 34,
+        PastureFertilizerManagement = 35,
+        PastureTillageManagement = 36,
+        WASCoB = 41,
+        WaterUse = 42,
+    };
+}

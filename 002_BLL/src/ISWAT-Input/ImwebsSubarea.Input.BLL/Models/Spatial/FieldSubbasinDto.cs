@@ -1,0 +1,7 @@
+namespace ImwebsSubarea.Input.BLL.Models.Spatial
+{
+    public class FieldSubbasinDto
+    {
+        public int Id { get; set; }
+    }
+}

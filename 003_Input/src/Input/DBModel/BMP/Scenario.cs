@@ -1,0 +1,16 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+using ImwebsSubarea.Input.DBModel.Model;
+namespace ImwebsSubarea.Input.DBModel.Model.BMP
+{
+    /// <summary>
+    ///    Model and table name input files for bmp database 
+    /// </summary>
+    public class Scenario : BaseItem
+    {
+        public int IdOriginal { get; set; }
+
+
+    }
+}

@@ -1,0 +1,16 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using ImwebsSubarea.Input.DBModel.Model.Unit;
+using ImwebsSubarea.Input.DBModel.Model;
+namespace ImwebsSubarea.Input.DBModel.Model.Climate
+{
+    /// <summary>
+    ///    Model and table name input files for climate database 
+    /// </summary>
+    public class ClimateDataType : TypeItem
+    {
+        [ForeignKey("UnitType")]
+        public int UnitTypeId { get; set; }
+
+    }
+}

@@ -1,0 +1,19 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+using ImwebsSubarea.Input.DBModel.Model;
+namespace ImwebsSubarea.Input.DBModel.Model.Watershed
+{
+    /// <summary>
+    ///    Model and table name input files for watershed database 
+    /// </summary>
+    public class ReachLookup : BaseItem
+    {
+        [ForeignKey("Subbasin")]
+        public int UpStreamId { get; set; }
+        [ForeignKey("Subbasin")]
+        public int DownStreamId { get; set; }
+
+
+    }
+}
