@@ -1,6 +1,7 @@
 using System.Reflection;
 using ImwebsSubarea.Input.BLL.Models.Climate;
 using ImwebsSubarea.Input.BLL.Exceptions;
+using ImwebsSubarea.Input.BLL.Enumerators;
 
 namespace ImwebsSubarea.Input.BLL.Services
 {
