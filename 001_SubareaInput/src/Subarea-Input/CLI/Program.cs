@@ -26,7 +26,7 @@ internal class Program
         // Deployment
         Configuration = new ConfigurationBuilder()
                 .SetBasePath(Directory.GetCurrentDirectory())
-                .AddJsonFile(AppDomain.CurrentDomain.BaseDirectory + "\\appsettings.json")
+                .AddJsonFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "appsettings.json"))
                 .AddEnvironmentVariables()
                 .Build();
 

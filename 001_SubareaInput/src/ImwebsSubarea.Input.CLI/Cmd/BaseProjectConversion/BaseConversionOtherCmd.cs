@@ -5,16 +5,8 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using McMaster.Extensions.CommandLineUtils;
 using Microsoft.EntityFrameworkCore;
-using ImwebsSubarea.Input.DBModel.DbContexts;
-using ImwebsSubarea.Input.DBModel.DbModels;
-using ImwebsSubarea.Input.DBL.EF;
 using ImwebsSubarea.Input.DBL.Interface;
 using ImwebsSubarea.Input.BLL.Services;
-using ImwebsSubarea.Input.CLI.cfgs;
-using ImwebsSubarea.Input.DBModel.Blanks;
-using ImwebsSubarea.Input.DBModel.Parameters;
-using ImwebsSubarea.Input.DBModel.Inputs;
-using ImwebsSubarea.Input.DBModel.Outputs;
 using ImwebsSubarea.Input.CLI.Utils;
 using ImwebsSubarea.Input.BLL.Exceptions;
 
