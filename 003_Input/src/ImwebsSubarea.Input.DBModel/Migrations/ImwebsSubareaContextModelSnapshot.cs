@@ -271,7 +271,7 @@ namespace ImwebsSubarea.Input.DBModel.Migrations
                         new
                         {
                             Id = 21,
-                            BmpCategoryTypeId = 4,
+                            BmpCategoryTypeId = 3,
                             Description = "Manure incorporation with 48h",
                             Name = "Manure incorporation with 48h",
                             SortOrder = 21
@@ -279,7 +279,7 @@ namespace ImwebsSubarea.Input.DBModel.Migrations
                         new
                         {
                             Id = 22,
-                            BmpCategoryTypeId = 4,
+                            BmpCategoryTypeId = 3,
                             Description = "Manure application setback",
                             Name = "Manure application setback",
                             SortOrder = 22
@@ -287,7 +287,7 @@ namespace ImwebsSubarea.Input.DBModel.Migrations
                         new
                         {
                             Id = 23,
-                            BmpCategoryTypeId = 4,
+                            BmpCategoryTypeId = 3,
                             Description = "No application on snow",
                             Name = "No application on snow",
                             SortOrder = 23
@@ -295,7 +295,7 @@ namespace ImwebsSubarea.Input.DBModel.Migrations
                         new
                         {
                             Id = 24,
-                            BmpCategoryTypeId = 4,
+                            BmpCategoryTypeId = 3,
                             Description = "Spring application rather than fall application",
                             Name = "Spring application rather than fall application",
                             SortOrder = 24
@@ -303,7 +303,7 @@ namespace ImwebsSubarea.Input.DBModel.Migrations
                         new
                         {
                             Id = 25,
-                            BmpCategoryTypeId = 4,
+                            BmpCategoryTypeId = 3,
                             Description = "Application based on soil nitrogen limit",
                             Name = "Application based on soil nitrogen limit",
                             SortOrder = 25
@@ -311,7 +311,7 @@ namespace ImwebsSubarea.Input.DBModel.Migrations
                         new
                         {
                             Id = 26,
-                            BmpCategoryTypeId = 4,
+                            BmpCategoryTypeId = 3,
                             Description = "Application based on soil phosphorous limit",
                             Name = "Application based on soil phosphorous limit",
                             SortOrder = 26
@@ -2238,7 +2238,7 @@ namespace ImwebsSubarea.Input.DBModel.Migrations
                             Description = "TravelTimeAverage for 10 yr",
                             Name = "TravelTimeAverage10",
                             SortOrder = 13,
-                            UnitTypeId = 24
+                            UnitTypeId = 22
                         },
                         new
                         {
@@ -2246,7 +2246,7 @@ namespace ImwebsSubarea.Input.DBModel.Migrations
                             Description = "TravelTimeStd for 10 yr",
                             Name = "TravelTimeStd10",
                             SortOrder = 14,
-                            UnitTypeId = 25
+                            UnitTypeId = 23
                         },
                         new
                         {
@@ -2254,7 +2254,7 @@ namespace ImwebsSubarea.Input.DBModel.Migrations
                             Description = "TravelTimeAverage for 100 yr",
                             Name = "TravelTimeAverage100",
                             SortOrder = 15,
-                            UnitTypeId = 26
+                            UnitTypeId = 22
                         },
                         new
                         {
@@ -2262,7 +2262,7 @@ namespace ImwebsSubarea.Input.DBModel.Migrations
                             Description = "TravelTimeStd for 100 yr",
                             Name = "TravelTimeStd100",
                             SortOrder = 16,
-                            UnitTypeId = 27
+                            UnitTypeId = 23
                         },
                         new
                         {
