@@ -68,9 +68,6 @@ public class ImwebsSubareaContext : DbContext
                     }
                 }
             }
-            catch (Exception)
-            {
-            }
             finally
             {
                 Database.CloseConnection();
