@@ -378,5 +378,5 @@ public class ImwebsSubareaContext : DbContext
 
     public DbSet<UnitType> UnitTypes { get; set; }
 
-    public DbSet<UnitType> AggregationTypes { get; set; }
+    public DbSet<AggregationType> AggregationTypes { get; set; }
 }
