@@ -41,7 +41,7 @@ public class CommandTests : IDisposable
 
         Assert.Equal(new[] { "41|23|33|0" }, Rows(_ws.OutputDb,
             "select (select count(*) from BmpType), (select count(*) from UnitType), (select count(*) from ReachParameterType), (select count(*) from Field)"));
-        // Every seeded unit and BMP category id points at a seeded row
+        // The subarea parameter types' units and the BMP types' categories are seeded rows
         Assert.Equal(new[] { "0|0" }, Rows(_ws.OutputDb,
             "select (select count(*) from SubareaParameterType where UnitTypeId not in (select Id from UnitType)), (select count(*) from BmpType where BmpCategoryTypeId not in (select Id from BmpCategoryType))"));
     }
