@@ -47,9 +47,9 @@ internal class Program
                 });
 
                 // Outputs
-                var sangIsSection = Configuration.GetSection("Outputs");
-                services.Configure<Outputs>(sangIsSection);
-                _Outputs = sangIsSection.Get<Outputs>();
+                var outputsSection = Configuration.GetSection("Outputs");
+                services.Configure<Outputs>(outputsSection);
+                _Outputs = outputsSection.Get<Outputs>();
 
                 // Inputs
                 _Inputs = Configuration.GetSection("Inputs").Get<Inputs>();

@@ -52,15 +52,15 @@ namespace ImwebsSubarea.Input.BLL.Services
                 string dataType = GetClimateDataTypeName(dataTypeId);
                 string tableName = $"STATION_DATA_{dataType}";
                 var stations = GetClimateStationDtos(dbPath);
-                foreach(ClimateStationDto rec in stations)
+                foreach(ClimateStationDto station in stations)
                 {
-                    dtos.AddRange(_us.ExecuteProcedure<ClimateData>(dbPath, $"select {ClimateDataFields} from {tableName} where STATION = {rec.Id}")
+                    dtos.AddRange(_us.ExecuteProcedure<ClimateData>(dbPath, $"select {ClimateDataFields} from {tableName} where STATION = {station.Id}")
                         .Select(o => new UnitClimateDataDto 
                         { 
                             Date = o.Date, 
                             Value = o.Value, 
                             ClimateDataTypeId = dataTypeId,
-                            ClimateStationId = rec.Id 
+                            ClimateStationId = station.Id 
                         }));
                 }
             }

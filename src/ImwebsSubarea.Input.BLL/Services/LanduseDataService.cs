@@ -56,41 +56,41 @@ namespace ImwebsSubarea.Input.BLL.Services
             UnitLanduseParameterAndLanduseSoilStructureAndHydrologicGroupDtos = new UnitLanduseParameterAndLanduseSoilStructureAndHydrologicGroupDto();
             UnitLanduseParameterAndLanduseSoilStructureAndHydrologicGroupDtos.LanduseTypeDtos = _us.ExecuteProcedure<LanduseTypeDto>(dbPath, string.Format("select {0} from {1}", LanduseTypeDtosFields, nameof(SubareaDBContext.LanduseLookup))).ToList();
 
-            var query = _us.ExecuteProcedure<LanduseLookupDto>(dbPath, string.Format("select {0} from {1}", LanduseLookupDtosFields, nameof(SubareaDBContext.LanduseLookup))).ToList();
-            foreach (var item in query)
+            var landuseLookups = _us.ExecuteProcedure<LanduseLookupDto>(dbPath, string.Format("select {0} from {1}", LanduseLookupDtosFields, nameof(SubareaDBContext.LanduseLookup))).ToList();
+            foreach (var landuseLookup in landuseLookups)
             {
-                foreach (var t in item.GetType().GetProperties())
+                foreach (var prop in landuseLookup.GetType().GetProperties())
                 {
-                    var tt = GetLanduseParameterHydrologicGroupSoilStructureIds(t.Name);
-                    if (tt != null)
+                    var parameterIds = GetLanduseParameterHydrologicGroupSoilStructureIds(prop.Name);
+                    if (parameterIds != null)
                     {
-                        if (tt.HydrologicSoilGroupTypeId>0)
+                        if (parameterIds.HydrologicSoilGroupTypeId>0)
                         {
                             UnitLanduseParameterAndLanduseSoilStructureAndHydrologicGroupDtos.LanduseHydrologicSoilGroupCurveNumberDtos.Add (new LanduseHydrologicSoilGroupCurveNumberDto() 
                             {
-                                 LanduseParameterTypeId = tt.LanduseParameterTypeId,
-                                HydrologicSoilGroupTypeId = tt.HydrologicSoilGroupTypeId,
-                                LanduseTypeId = item.Id,
-                                Value = (double)t.GetValue(item)
+                                 LanduseParameterTypeId = parameterIds.LanduseParameterTypeId,
+                                HydrologicSoilGroupTypeId = parameterIds.HydrologicSoilGroupTypeId,
+                                LanduseTypeId = landuseLookup.Id,
+                                Value = (double)prop.GetValue(landuseLookup)
                             });
                         }
-                        else if(tt.SoilStructureTypeId>0)
+                        else if(parameterIds.SoilStructureTypeId>0)
                         {
                             UnitLanduseParameterAndLanduseSoilStructureAndHydrologicGroupDtos.LanduseSoilStructureRunoffParametersDtos.Add(new LanduseSoilStructureRunoffParametersDto()
                             {
-                                LanduseParameterTypeId = tt.LanduseParameterTypeId,
-                                SoilTextureTypeId = tt.SoilStructureTypeId,
-                                LanduseTypeId = item.Id,
-                                Value = (double)t.GetValue(item)
+                                LanduseParameterTypeId = parameterIds.LanduseParameterTypeId,
+                                SoilTextureTypeId = parameterIds.SoilStructureTypeId,
+                                LanduseTypeId = landuseLookup.Id,
+                                Value = (double)prop.GetValue(landuseLookup)
                             });
                         }
                         else
                         {
                             UnitLanduseParameterAndLanduseSoilStructureAndHydrologicGroupDtos.UnitLanduseParameterDtos.Add (new UnitLanduseParameterDto()
                             {
-                                 LanduseParameterTypeId = tt.LanduseParameterTypeId,
-                                LanduseTypeId = item.Id,
-                                Value = (double)t.GetValue(item)
+                                 LanduseParameterTypeId = parameterIds.LanduseParameterTypeId,
+                                LanduseTypeId = landuseLookup.Id,
+                                Value = (double)prop.GetValue(landuseLookup)
                             });
                         }
                     }

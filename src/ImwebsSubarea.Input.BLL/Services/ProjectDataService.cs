@@ -143,9 +143,9 @@ namespace ImwebsSubarea.Input.BLL.Services
             _uow.Commit();
 
             _us.EmptyTable(outputDbPath, nameof(UnitClimateWeight));
-            foreach (var i in weightInputs)
+            foreach (var weightInput in weightInputs)
             {
-                _uow.GetRepository<UnitClimateWeight>().AddRange(_climateds.GetUnitClimateWeightDtos(bmpDbPath, i.ClimateDateTypeId, i.WeightFilePath, i.Seperator).Select(o => new UnitClimateWeight { ClimateDataTypeId = o.ClimateDataTypeId, ClimateStationId = o.ClimateStationId, SubareaId = o.SubareaId, Weight = o.Weight }).ToList());
+                _uow.GetRepository<UnitClimateWeight>().AddRange(_climateds.GetUnitClimateWeightDtos(bmpDbPath, weightInput.ClimateDateTypeId, weightInput.WeightFilePath, weightInput.Seperator).Select(o => new UnitClimateWeight { ClimateDataTypeId = o.ClimateDataTypeId, ClimateStationId = o.ClimateStationId, SubareaId = o.SubareaId, Weight = o.Weight }).ToList());
                 _uow.Commit();
             }
             _uow.GetRepository<UnitClimateWeight>().AddRange(_climateds.GetUnitClimateWeightDtosForMissingSubareas(outputDbPath).Select(o => new UnitClimateWeight { ClimateDataTypeId = o.ClimateDataTypeId, ClimateStationId = o.ClimateStationId, SubareaId = o.SubareaId, Weight = o.Weight }).ToList());

@@ -22,7 +22,7 @@ class BaseConversionOtherCmd : ImwebsSubareaInputCmdBase
 
     #region Constructors
     public BaseConversionOtherCmd(
-        ILogger<BaseConversionAllCmd> logger,
+        ILogger<BaseConversionOtherCmd> logger,
         IConsole console,
         IProjectDataService projectDataService,
         IUnitOfWork unitOfWork
