@@ -25,7 +25,7 @@ public class BmpDataService : IBmpDataService
 
     public List<ScenarioDto> GetScenarioDtos(string dbPath)
     {
-        return _us.ExecuteProcedure<ScenarioDto>(dbPath, $"select {"DISTINCT ID IdOriginal"} from {"BMP_scenarios"}").ToList();
+        return _us.ExecuteProcedure<ScenarioDto>(dbPath, "select DISTINCT ID IdOriginal from BMP_scenarios").ToList();
     }
 
     public List<UnitBmpDrainageSubareaFraction> GetUnitBmpDrainageSubareaFractionDtos(string bmpDbPath, IUnitOfWork unitOfWork, int bmpTypeId, int scenarioIdForUoW)
@@ -142,13 +142,13 @@ public class BmpDataService : IBmpDataService
     }
     private string getBmpDistributionTableName(string dbPath, int bmpTypeId)
     {
-        var scenarios = _us.ExecuteProcedure<BmpScenariosDto>(dbPath, $"select {"*"} from {"BMP_scenarios"} where BMP = {bmpTypeId}");
+        var scenarios = _us.ExecuteProcedure<BmpScenariosDto>(dbPath, $"select * from BMP_scenarios where BMP = {bmpTypeId}");
         var distNames = scenarios.FirstOrDefault().Distribution.Split("/");
         return distNames.Length < 2 ? distNames[0] : distNames[1];
     }
     private string getStructureBmpManagementTableName(string dbPath, int bmpTypeId)
     {
-        var scenarios = _us.ExecuteProcedure<BmpScenariosDto>(dbPath, $"select {"*"} from {"BMP_scenarios"} where BMP = {bmpTypeId}");
+        var scenarios = _us.ExecuteProcedure<BmpScenariosDto>(dbPath, $"select * from BMP_scenarios where BMP = {bmpTypeId}");
         var distNames = scenarios.FirstOrDefault().Parameter.Split("/");
         return distNames[0];
     }

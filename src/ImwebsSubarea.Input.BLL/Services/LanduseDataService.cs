@@ -54,9 +54,9 @@ namespace ImwebsSubarea.Input.BLL.Services
         private void InitUnitLanduseParameterAndLanduseSoilStructureAndHydrologicGroupDtos (string dbPath)
         {
             UnitLanduseParameterAndLanduseSoilStructureAndHydrologicGroupDtos = new UnitLanduseParameterAndLanduseSoilStructureAndHydrologicGroupDto();
-            UnitLanduseParameterAndLanduseSoilStructureAndHydrologicGroupDtos.LanduseTypeDtos = _us.ExecuteProcedure<LanduseTypeDto>(dbPath, string.Format("select {0} from {1}", LanduseTypeDtosFields, nameof(SubareaDBContext.LanduseLookup))).ToList();
+            UnitLanduseParameterAndLanduseSoilStructureAndHydrologicGroupDtos.LanduseTypeDtos = _us.ExecuteProcedure<LanduseTypeDto>(dbPath, $"select {LanduseTypeDtosFields} from LanduseLookup").ToList();
 
-            var landuseLookups = _us.ExecuteProcedure<LanduseLookupDto>(dbPath, string.Format("select {0} from {1}", LanduseLookupDtosFields, nameof(SubareaDBContext.LanduseLookup))).ToList();
+            var landuseLookups = _us.ExecuteProcedure<LanduseLookupDto>(dbPath, $"select {LanduseLookupDtosFields} from LanduseLookup").ToList();
             foreach (var landuseLookup in landuseLookups)
             {
                 foreach (var prop in landuseLookup.GetType().GetProperties())

@@ -52,7 +52,7 @@ namespace ImwebsSubarea.Input.BLL.Services
 
             foreach (var scen in _uow.GetRepository<Scenario>().Query())
             {
-                foreach (var bmpTypeId in _us.ExecuteProcedure<BmpScenariosDto>(bmpDbPath, $"select {"*"} from {"BMP_scenarios"} where ID = {scen.IdOriginal}").ToList().Select(o => o.BMP))
+                foreach (var bmpTypeId in _us.ExecuteProcedure<BmpScenariosDto>(bmpDbPath, $"select * from BMP_scenarios where ID = {scen.IdOriginal}").ToList().Select(o => o.BMP))
                 {
                     _uow.GetRepository<Bmp.BmpLocation>().AddRange(_bmpds.GetBmpLocationDtos(bmpDbPath, bmpTypeId, scen.IdOriginal).Select(o => new Bmp.BmpLocation { BmpTypeId = bmpTypeId, LocationId = o.LocationId, ScenarioId = scen.Id }).ToList());
                     _uow.Commit();

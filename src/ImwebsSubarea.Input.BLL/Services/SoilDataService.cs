@@ -19,13 +19,13 @@ namespace ImwebsSubarea.Input.BLL.Services
 
         public List<SoilTypeDto> GetSoilTypeDtos(string dbPath)
         {
-            return _us.ExecuteProcedure<SoilTypeDto>(dbPath, $"select {SoilTypeDtosFields} from {"SoilLookup"}").ToList();
+            return _us.ExecuteProcedure<SoilTypeDto>(dbPath, $"select {SoilTypeDtosFields} from SoilLookup").ToList();
         }
 
         public List<UnitSoilParameterDto> GetUnitSoilParameterDtos(string dbPath)
         {
             var result = new List<UnitSoilParameterDto>();
-            var soilLookups = _us.ExecuteProcedure<SoilLookupDto>(dbPath, $"select {SoilLookupDtosFields} from {"SoilLookup"}").ToList();
+            var soilLookups = _us.ExecuteProcedure<SoilLookupDto>(dbPath, $"select {SoilLookupDtosFields} from SoilLookup").ToList();
             foreach (var soilLookup in soilLookups)
             {
                 foreach (var prop in soilLookup.GetType().GetProperties())

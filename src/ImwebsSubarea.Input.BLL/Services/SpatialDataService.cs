@@ -25,38 +25,38 @@ namespace ImwebsSubarea.Input.BLL.Services
 
         public List<FieldSubbasinDto> GetFieldDtos(string bmpDbPath)
         {
-            return _us.ExecuteProcedure<FieldSubbasinDto>(bmpDbPath, $"select {SpatialSubbasinFieldDtosFields} from {"field_info"} order by Id").ToList();
+            return _us.ExecuteProcedure<FieldSubbasinDto>(bmpDbPath, $"select {SpatialSubbasinFieldDtosFields} from field_info order by Id").ToList();
         }
 
         public List<ReachLookupDto> GetReachLookupDtos(string bmpDbPath)
         {
-            return _us.ExecuteProcedure<ReachLookupDto>(bmpDbPath, $"select {SpatialReachLookupDtosFields} from {"reach_lookup"} where DownStream > 0").ToList();
+            return _us.ExecuteProcedure<ReachLookupDto>(bmpDbPath, $"select {SpatialReachLookupDtosFields} from reach_lookup where DownStream > 0").ToList();
         }
 
         public List<SubareaDto> GetSubareaDtos(string bmpDbPath)
         {
-            return _us.ExecuteProcedure<SubareaDto>(bmpDbPath, $"select {SpatialSubareaDtosFields} from {"Subarea"} order by Id").ToList();
+            return _us.ExecuteProcedure<SubareaDto>(bmpDbPath, $"select {SpatialSubareaDtosFields} from Subarea order by Id").ToList();
         }
 
         public List<SubareaLanduseTypesDto> GetSubareaLanduseTypesDtos(string bmpDbPath)
         {
-            return _us.ExecuteProcedure<SubareaLanduseTypesDto>(bmpDbPath, $"select {SpatialSubareaLanduseTypeDtosFields} from {"SubareaLanduseType"} where LanduseTypeId > 0 group by SubareaId, LanduseTypeId order by SubareaId, LanduseTypeId").ToList();
+            return _us.ExecuteProcedure<SubareaLanduseTypesDto>(bmpDbPath, $"select {SpatialSubareaLanduseTypeDtosFields} from SubareaLanduseType where LanduseTypeId > 0 group by SubareaId, LanduseTypeId order by SubareaId, LanduseTypeId").ToList();
         }
 
         public List<SubareaSoilTypesDto> GetSubareaSoilTypesDtos(string bmpDbPath)
         {
-            return _us.ExecuteProcedure<SubareaSoilTypesDto>(bmpDbPath, $"select {SpatialSubareaSoilTypeDtosFields} from {"SubareaSoilType"} where SoilTypeId > 0 group by SubareaId, SoilTypeId order by SubareaId, SoilTypeId").ToList();
+            return _us.ExecuteProcedure<SubareaSoilTypesDto>(bmpDbPath, $"select {SpatialSubareaSoilTypeDtosFields} from SubareaSoilType where SoilTypeId > 0 group by SubareaId, SoilTypeId order by SubareaId, SoilTypeId").ToList();
         }
 
         public List<FieldSubbasinDto> GetSubbasinDtos(string bmpDbPath)
         {
-            return _us.ExecuteProcedure<FieldSubbasinDto>(bmpDbPath, $"select {SpatialSubbasinFieldDtosFields} from {"subbasin_info"} order by Id");
+            return _us.ExecuteProcedure<FieldSubbasinDto>(bmpDbPath, $"select {SpatialSubbasinFieldDtosFields} from subbasin_info order by Id");
         }
 
         public List<UnitReachParameterDto> GetUnitReachParameterDtos(string bmpDbPath)
         {
             var result = new List<UnitReachParameterDto>();
-            var reachParameters = _us.ExecuteProcedure<ReachParameterDto>(bmpDbPath, $"select {"*"} from {"Reach_Parameter"}").ToList();
+            var reachParameters = _us.ExecuteProcedure<ReachParameterDto>(bmpDbPath, "select * from Reach_Parameter").ToList();
             foreach (var reachParameter in reachParameters)
             {
                 foreach (var prop in reachParameter.GetType().GetProperties())
