@@ -11,10 +11,6 @@ using ImwebsSubarea.Input.DBModel.Model.Soil;
 using ImwebsSubarea.Input.DBModel.Model.Watershed;
 using System.Collections.Generic;
 using System.Linq;
-using Bmp = ImwebsSubarea.Input.DBModel.Model.BMP;
-using Climate = ImwebsSubarea.Input.DBModel.Model.Climate;
-using Landuse = ImwebsSubarea.Input.DBModel.Model.Landuse;
-using Soil = ImwebsSubarea.Input.DBModel.Model.Soil;
 
 namespace ImwebsSubarea.Input.BLL.Services
 {
@@ -54,14 +50,14 @@ namespace ImwebsSubarea.Input.BLL.Services
             {
                 foreach (var bmpTypeId in _us.ExecuteProcedure<BmpScenariosDto>(bmpDbPath, $"select * from BMP_scenarios where ID = {scen.IdOriginal}").ToList().Select(o => o.BMP))
                 {
-                    _uow.GetRepository<Bmp.BmpLocation>().AddRange(_bmpds.GetBmpLocationDtos(bmpDbPath, bmpTypeId, scen.IdOriginal).Select(o => new Bmp.BmpLocation { BmpTypeId = bmpTypeId, LocationId = o.LocationId, ScenarioId = scen.Id }).ToList());
+                    _uow.GetRepository<BmpLocation>().AddRange(_bmpds.GetBmpLocationDtos(bmpDbPath, bmpTypeId, scen.IdOriginal).Select(o => new BmpLocation { BmpTypeId = bmpTypeId, LocationId = o.LocationId, ScenarioId = scen.Id }).ToList());
                     _uow.Commit();
 
                     _uow.GetRepository<UnitBmpSubareaFraction>().AddRange(_bmpds.GetUnitBmpSubareaFractionDtos(bmpDbPath, _uow, bmpTypeId, scen.Id).Select(o => new UnitBmpSubareaFraction { BmpLocationId = o.BmpLocationId, Fraction = o.Fraction, SubareaId = o.SubareaId }).ToList());
                     _uow.Commit();
 
 
-                    _uow.GetRepository<Bmp.UnitBmpDrainageSubareaFraction>().AddRange(_bmpds.GetUnitBmpDrainageSubareaFractionDtos(bmpDbPath, _uow, bmpTypeId, scen.Id).Select(o => new UnitBmpDrainageSubareaFraction { BmpLocationId = o.BmpLocationId, Fraction = o.Fraction, SubareaId = o.SubareaId }).ToList());
+                    _uow.GetRepository<UnitBmpDrainageSubareaFraction>().AddRange(_bmpds.GetUnitBmpDrainageSubareaFractionDtos(bmpDbPath, _uow, bmpTypeId, scen.Id).Select(o => new UnitBmpDrainageSubareaFraction { BmpLocationId = o.BmpLocationId, Fraction = o.Fraction, SubareaId = o.SubareaId }).ToList());
                     _uow.Commit();
                 }
             }

@@ -25,7 +25,7 @@ class ImwebsSubareaInputCmd : ImwebsSubareaInputCmdBase
         ReadArgs();
     }
 
-    protected override Task<int> OnExecute(McMaster.Extensions.CommandLineUtils.CommandLineApplication app)
+    protected override Task<int> OnExecute(CommandLineApplication app)
     {
         app.ShowHelp();
         _console.WriteLine(Tags.ProgramName + "> Current working DB file: " + Program._Outputs.OutputDbPath);

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 using ImwebsSubarea.Input.DBModel.Model;
 using ImwebsSubarea.Input.DBModel.Model.BMP;
-using ImwebsSubarea.Input.DBModel.Model.BMP;
 namespace ImwebsSubarea.Input.DBModel.Model.BMP
 {
     /// <summary>
