@@ -106,406 +106,406 @@ namespace ImwebsSubarea.Input.BLL.Services
                 case "CN2A":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 1,
+                        LanduseParameterTypeId = (int)LanduseParameterName.CurveNumber,
                         HydrologicSoilGroupTypeId = 1,
                         SoilStructureTypeId = 0
                     };
                 case "CN2B":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 1,
+                        LanduseParameterTypeId = (int)LanduseParameterName.CurveNumber,
                         HydrologicSoilGroupTypeId = 2,
                         SoilStructureTypeId = 0
                     };
                 case "CN2C":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 1,
+                        LanduseParameterTypeId = (int)LanduseParameterName.CurveNumber,
                         HydrologicSoilGroupTypeId = 3,
                         SoilStructureTypeId = 0
                     };
                 case "CN2D":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 1,
+                        LanduseParameterTypeId = (int)LanduseParameterName.CurveNumber,
                         HydrologicSoilGroupTypeId = 4,
                         SoilStructureTypeId = 0
                     };
                 case "ROOT_DEPTH":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 2,
+                        LanduseParameterTypeId = (int)LanduseParameterName.RootDepth,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "MANNING":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 3,
+                        LanduseParameterTypeId = (int)LanduseParameterName.Manning,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "I_MAX":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 4,
+                        LanduseParameterTypeId = (int)LanduseParameterName.MaxInterceptionStorageCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "I_MIN":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 5,
+                        LanduseParameterTypeId = (int)LanduseParameterName.MinInterceptionStorageCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "SHC":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 6,
+                        LanduseParameterTypeId = (int)LanduseParameterName.SnowHoldingCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "SOIL_T10":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 22,
+                        LanduseParameterTypeId = (int)LanduseParameterName.SoilTemp10,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "USLE_C":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 7,
+                        LanduseParameterTypeId = (int)LanduseParameterName.USLE_C,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "PET_FR":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 11,
+                        LanduseParameterTypeId = (int)LanduseParameterName.PET_FR,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "PRC_ST1":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 8,
+                        LanduseParameterTypeId = (int)LanduseParameterName.PotentialRunoffCoefficient,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 1
                     };
                 case "PRC_ST2":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 8,
+                        LanduseParameterTypeId = (int)LanduseParameterName.PotentialRunoffCoefficient,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 2
                     };
                 case "PRC_ST3":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 8,
+                        LanduseParameterTypeId = (int)LanduseParameterName.PotentialRunoffCoefficient,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 3
                     };
                 case "PRC_ST4":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 8,
+                        LanduseParameterTypeId = (int)LanduseParameterName.PotentialRunoffCoefficient,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 4
                     };
                 case "PRC_ST5":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 8,
+                        LanduseParameterTypeId = (int)LanduseParameterName.PotentialRunoffCoefficient,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 5
                     };
                 case "PRC_ST6":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 8,
+                        LanduseParameterTypeId = (int)LanduseParameterName.PotentialRunoffCoefficient,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 6
                     };
                 case "PRC_ST7":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 8,
+                        LanduseParameterTypeId = (int)LanduseParameterName.PotentialRunoffCoefficient,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 7
                     };
                 case "PRC_ST8":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 8,
+                        LanduseParameterTypeId = (int)LanduseParameterName.PotentialRunoffCoefficient,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 8
                     };
                 case "PRC_ST9":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 8,
+                        LanduseParameterTypeId = (int)LanduseParameterName.PotentialRunoffCoefficient,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 9
                     };
                 case "PRC_ST10":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 8,
+                        LanduseParameterTypeId = (int)LanduseParameterName.PotentialRunoffCoefficient,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 10
                     };
                 case "PRC_ST11":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 8,
+                        LanduseParameterTypeId = (int)LanduseParameterName.PotentialRunoffCoefficient,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 11
                     };
                 case "PRC_ST12":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 8,
+                        LanduseParameterTypeId = (int)LanduseParameterName.PotentialRunoffCoefficient,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 12
                     };
                 case "SC_ST1":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 10,
+                        LanduseParameterTypeId = (int)LanduseParameterName.SlopeSoilTexture,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 1
                     };
                 case "SC_ST2":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 10,
+                        LanduseParameterTypeId = (int)LanduseParameterName.SlopeSoilTexture,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 2
                     };
                 case "SC_ST3":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 10,
+                        LanduseParameterTypeId = (int)LanduseParameterName.SlopeSoilTexture,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 3
                     };
                 case "SC_ST4":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 10,
+                        LanduseParameterTypeId = (int)LanduseParameterName.SlopeSoilTexture,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 4
                     };
                 case "SC_ST5":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 10,
+                        LanduseParameterTypeId = (int)LanduseParameterName.SlopeSoilTexture,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 5
                     };
                 case "SC_ST6":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 10,
+                        LanduseParameterTypeId = (int)LanduseParameterName.SlopeSoilTexture,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 6
                     };
                 case "SC_ST7":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 10,
+                        LanduseParameterTypeId = (int)LanduseParameterName.SlopeSoilTexture,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 7
                     };
                 case "SC_ST8":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 10,
+                        LanduseParameterTypeId = (int)LanduseParameterName.SlopeSoilTexture,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 8
                     };
                 case "SC_ST9":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 10,
+                        LanduseParameterTypeId = (int)LanduseParameterName.SlopeSoilTexture,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 9
                     };
                 case "SC_ST10":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 10,
+                        LanduseParameterTypeId = (int)LanduseParameterName.SlopeSoilTexture,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 10
                     };
                 case "SC_ST11":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 10,
+                        LanduseParameterTypeId = (int)LanduseParameterName.SlopeSoilTexture,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 11
                     };
                 case "SC_ST12":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 10,
+                        LanduseParameterTypeId = (int)LanduseParameterName.SlopeSoilTexture,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 12
                     };
                 case "DSC_ST1":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 9,
+                        LanduseParameterTypeId = (int)LanduseParameterName.DepressionStorageCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 1
                     };
                 case "DSC_ST2":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 9,
+                        LanduseParameterTypeId = (int)LanduseParameterName.DepressionStorageCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 2
                     };
                 case "DSC_ST3":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 9,
+                        LanduseParameterTypeId = (int)LanduseParameterName.DepressionStorageCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 3
                     };
                 case "DSC_ST4":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 9,
+                        LanduseParameterTypeId = (int)LanduseParameterName.DepressionStorageCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 4
                     };
                 case "DSC_ST5":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 9,
+                        LanduseParameterTypeId = (int)LanduseParameterName.DepressionStorageCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 5
                     };
                 case "DSC_ST6":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 9,
+                        LanduseParameterTypeId = (int)LanduseParameterName.DepressionStorageCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 6
                     };
                 case "DSC_ST7":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 9,
+                        LanduseParameterTypeId = (int)LanduseParameterName.DepressionStorageCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 7
                     };
                 case "DSC_ST8":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 9,
+                        LanduseParameterTypeId = (int)LanduseParameterName.DepressionStorageCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 8
                     };
                 case "DSC_ST9":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 9,
+                        LanduseParameterTypeId = (int)LanduseParameterName.DepressionStorageCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 9
                     };
                 case "DSC_ST10":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 9,
+                        LanduseParameterTypeId = (int)LanduseParameterName.DepressionStorageCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 10
                     };
                 case "DSC_ST11":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 9,
+                        LanduseParameterTypeId = (int)LanduseParameterName.DepressionStorageCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 11
                     };
                 case "DSC_ST12":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 9,
+                        LanduseParameterTypeId = (int)LanduseParameterName.DepressionStorageCapacity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 12
                     };
                 case "FIMP":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 12,
+                        LanduseParameterTypeId = (int)LanduseParameterName.TotalImperviousFraction,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "FCIMP":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 13,
+                        LanduseParameterTypeId = (int)LanduseParameterName.ConnectedImperviousFraction,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "CURBDEN":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 14,
+                        LanduseParameterTypeId = (int)LanduseParameterName.CurbLengthDensity,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "URBCOEF":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 15,
+                        LanduseParameterTypeId = (int)LanduseParameterName.WashOffCoefficient,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "DIRTMX":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 16,
+                        LanduseParameterTypeId = (int)LanduseParameterName.MaxBuildUp,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "THALF":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 17,
+                        LanduseParameterTypeId = (int)LanduseParameterName.HalfBuildDays,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "TNCONC":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 18,
+                        LanduseParameterTypeId = (int)LanduseParameterName.ConcentrationN,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "TPCONC":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 19,
+                        LanduseParameterTypeId = (int)LanduseParameterName.ConcentrationP,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "TNO3CONC":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 20,
+                        LanduseParameterTypeId = (int)LanduseParameterName.ConcentrationNO3,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };
                 case "URBCN2":
                     return new LanduseParameterHydrologicGroupSoilStructureId()
                     {
-                        LanduseParameterTypeId = 21,
+                        LanduseParameterTypeId = (int)LanduseParameterName.UrbanCN2,
                         HydrologicSoilGroupTypeId = 0,
                         SoilStructureTypeId = 0
                     };

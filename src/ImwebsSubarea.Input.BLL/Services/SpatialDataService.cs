@@ -1,5 +1,6 @@
 using ImwebsSubarea.Input.BLL.Exceptions;
 using ImwebsSubarea.Input.BLL.Models.Spatial;
+using ImwebsSubarea.Input.DBModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -80,39 +81,39 @@ namespace ImwebsSubarea.Input.BLL.Services
         {
             switch (name)
             {
-                case "length": return 1;
-                case "width": return 2;
-                case "main_side_slope": return 3;
-                case "floodplain_side_slope": return 4;
-                case "w_ratio": return 5;
-                case "depth": return 6;
-                case "slope": return 7;
-                case "order": return 8;
-                case "manning": return 9;
-                case "velocity": return 10;
-                case "t0": return 11;
-                case "d0": return 12;
-                case "max_elevation": return 13;
-                case "min_elevation": return 14;
-                case "Ave_elevation": return 15;
-                case "receive_reach_id": return 16;
-                case "contribution_area": return 17;
-                case "erodibility_factor": return 18;
-                case "cover_factor": return 19;
-                case "bc1": return 20;
-                case "bc2": return 21;
-                case "bc3": return 22;
-                case "bc4": return 23;
-                case "rk1": return 24;
-                case "rk2": return 25;
-                case "rk3": return 26;
-                case "rk4": return 27;
-                case "rs1": return 28;
-                case "rs2": return 29;
-                case "rs3": return 30;
-                case "rs4": return 31;
-                case "rs5": return 32;
-                case "minFlow": return 33;
+                case "length": return (int)ReachParameterName.Length;
+                case "width": return (int)ReachParameterName.Width;
+                case "main_side_slope": return (int)ReachParameterName.MainSideSlope;
+                case "floodplain_side_slope": return (int)ReachParameterName.FloodplainSideSlope;
+                case "w_ratio": return (int)ReachParameterName.WRatio;
+                case "depth": return (int)ReachParameterName.Depth;
+                case "slope": return (int)ReachParameterName.Slope;
+                case "order": return (int)ReachParameterName.Order;
+                case "manning": return (int)ReachParameterName.Manning;
+                case "velocity": return (int)ReachParameterName.Velocity;
+                case "t0": return (int)ReachParameterName.T0;
+                case "d0": return (int)ReachParameterName.D0;
+                case "max_elevation": return (int)ReachParameterName.MaxElevation;
+                case "min_elevation": return (int)ReachParameterName.MinElevation;
+                case "Ave_elevation": return (int)ReachParameterName.AveElevation;
+                case "receive_reach_id": return (int)ReachParameterName.ReceiveReachId;
+                case "contribution_area": return (int)ReachParameterName.ContributionArea;
+                case "erodibility_factor": return (int)ReachParameterName.ErodibilityFactor;
+                case "cover_factor": return (int)ReachParameterName.CoverFactor;
+                case "bc1": return (int)ReachParameterName.bc1;
+                case "bc2": return (int)ReachParameterName.bc2;
+                case "bc3": return (int)ReachParameterName.bc3;
+                case "bc4": return (int)ReachParameterName.bc4;
+                case "rk1": return (int)ReachParameterName.rk1;
+                case "rk2": return (int)ReachParameterName.rk2;
+                case "rk3": return (int)ReachParameterName.rk3;
+                case "rk4": return (int)ReachParameterName.rk4;
+                case "rs1": return (int)ReachParameterName.rs1;
+                case "rs2": return (int)ReachParameterName.rs2;
+                case "rs3": return (int)ReachParameterName.rs3;
+                case "rs4": return (int)ReachParameterName.rs4;
+                case "rs5": return (int)ReachParameterName.rs5;
+                case "minFlow": return (int)ReachParameterName.MinDischarge;
                 default: return -1;
             }
         }
@@ -145,25 +146,25 @@ namespace ImwebsSubarea.Input.BLL.Services
         {
             switch (name)
             {
-                case "Area": return 1;
-                case "Slope": return 2;
-                case "Manning": return 3;
+                case "Area": return (int)SubareaParameterName.Area;
+                case "Slope": return (int)SubareaParameterName.Slope;
+                case "Manning": return (int)SubareaParameterName.Manning;
                 case "Elevation":
-                case "DEM": return 4;
-                case "Order": return 5;
-                case "DistanceToOutlet": return 6;
-                case "USLE_P": return 7;
-                case "MoistureInitial": return 8;
-                case "WetlandFraction": return 9;
-                case "FlowAccumulationAverage": return 10;
-                case "TravelTimeAverage2": return 11;
-                case "TravelTimeStd2": return 12;
-                case "TravelTimeAverage10": return 13;
-                case "TravelTimeStd10": return 14;
-                case "TravelTimeAverage100": return 15;
-                case "TravelTimeStd100": return 16;
-                case "TopographyWeight": return 17;
-                case "LateralWidth": return 18;
+                case "DEM": return (int)SubareaParameterName.DEM;
+                case "Order": return (int)SubareaParameterName.Order;
+                case "DistanceToOutlet": return (int)SubareaParameterName.DistanceToOutlet;
+                case "USLE_P": return (int)SubareaParameterName.USLE_P;
+                case "MoistureInitial": return (int)SubareaParameterName.MoistureInitial;
+                case "WetlandFraction": return (int)SubareaParameterName.WetlandFraction;
+                case "FlowAccumulationAverage": return (int)SubareaParameterName.FlowAccumulationAverage;
+                case "TravelTimeAverage2": return (int)SubareaParameterName.TravelTimeAverage2;
+                case "TravelTimeStd2": return (int)SubareaParameterName.TravelTimeStd2;
+                case "TravelTimeAverage10": return (int)SubareaParameterName.TravelTimeAverage10;
+                case "TravelTimeStd10": return (int)SubareaParameterName.TravelTimeStd10;
+                case "TravelTimeAverage100": return (int)SubareaParameterName.TravelTimeAverage100;
+                case "TravelTimeStd100": return (int)SubareaParameterName.TravelTimeStd100;
+                case "TopographyWeight": return (int)SubareaParameterName.TopographyWeight;
+                case "LateralWidth": return (int)SubareaParameterName.LateralWidth;
                 default: return -1;
             }
         }
